@@ -1,0 +1,6 @@
+// Stand-in for MonoMod, which Everest ships: the mod names this namespace alone.
+namespace MonoMod.Cil;
+
+class Empty
+{
+}
