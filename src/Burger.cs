@@ -57,13 +57,14 @@ namespace Celeste.Mod.Burger
                 player.Position = new Vector2(cam.Left, cam.Top);
                 yield return null;
             }
-            // Released only if a player exists; retry remains disabled afterwards.
+            // Released only if a player exists; retry is back on.
             Player p = Engine.Scene.Entities.FindFirst<Player>();
             if (p != null)
             {
                 p.StateMachine.state = Player.StNormal;
                 p.StateMachine.Locked = false;
             }
+            (Engine.Scene as Level).CanRetry = true;
             player.RemoveSelf();
             RemoveSelf();
             yield break;

@@ -50,7 +50,8 @@ namespace Celeste.Mod.Burger
 
         public override void Unload()
         {
-        
+            Everest.Events.Player.OnDie -= Death;
+            Everest.Events.Player.OnSpawn -= respawn;
         }    
 
     }

@@ -20,7 +20,6 @@ public class Scene
 
     public void Add(Entity entity) => Entities.Add(entity);
 
-    // A copy, as entities add and remove others mid-frame.
     public void Update() => Array.ForEach(Entities.ToArray(), entity => entity.Update());
 }
 

@@ -17,7 +17,6 @@ namespace Celeste.Mod.VidPlayer
             Position = position;
             Size = size;
             Path = path;
-            // "Mod:\A\B" is A/B in the mod's folder, the current one.
             file = File.OpenRead("." + path.Split(':')[1].Replace('\\', '/'));
         }
 

@@ -44,7 +44,7 @@ public class BurgerTests
         StateMachine machine = player.StateMachine;
         Assert.Equal((Player.StDummy, true, false), (machine.state, machine.Locked, level.CanRetry));
         RunOut();
-        Assert.Equal((Player.StNormal, false), (machine.state, machine.Locked));
+        Assert.Equal((Player.StNormal, false, true), (machine.state, machine.Locked, level.CanRetry));
     }
 
     [Fact]
