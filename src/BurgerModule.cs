@@ -9,7 +9,7 @@ namespace Celeste.Mod.Burger
     /// <summary>
     /// Set on death and consumed on the next spawn, so only respawns after a death show an ad.
     /// </summary>
-    public static bool hmm = false;
+    public static bool died = false;
         public BurgerModule()
         {
             Instance = this;
@@ -22,19 +22,19 @@ namespace Celeste.Mod.Burger
 
         public void Death(Player self)
         {
-            hmm = true;
+            died = true;
         }
 
         public void respawn(Player self)
         {
-            if(hmm)
+            if(died)
             {
                 Celeste.Mod.Burger.Burger Burg = new Celeste.Mod.Burger.Burger();
                 Engine.Scene.Add(Burg);
                 
             }
             // Cleared on every spawn so a later spawn without a death plays nothing.
-            hmm = false;
+            died = false;
         }
         
         public override void Initialize()
