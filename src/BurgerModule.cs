@@ -29,8 +29,7 @@ namespace Celeste.Mod.Burger
         {
             if(died)
             {
-                Celeste.Mod.Burger.Burger Burg = new Celeste.Mod.Burger.Burger();
-                Engine.Scene.Add(Burg);
+                Engine.Scene.Add(new Burger());
                 
             }
             // Cleared on every spawn so a later spawn without a death plays nothing.
