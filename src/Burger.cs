@@ -36,8 +36,8 @@ namespace Celeste.Mod.Burger
         private IEnumerator PlayVideo(string path)
         {
             // Upper bound is exclusive, so this picks 1, 2 or 3.
-            int Ads  = Calc.Random.Next(1, 4);
-            path += Ads.ToString() + "ad.ogv";
+            int number  = Calc.Random.Next(1, 4);
+            path += number.ToString() + "ad.ogv";
             Camera cam = (Engine.Scene as Level).Camera;
             // Sized to the camera's visible area so the video covers the whole view.
             VidPlayerEntity player = new VidPlayerEntity(Vector2.Zero, new Vector2(cam.Right-cam.Left, cam.Bottom - cam.Top), path, playSound: true);
