@@ -1,13 +1,11 @@
 using System;
 using System.Collections.Generic;
-using MonoMod.Cil;
 using Microsoft.Xna.Framework;
 using Monocle;
 using Celeste;
 using Celeste.Mod.VidPlayer;
 using Celeste.Mod.VidPlayer.FFmpeg;
 using Celeste.Mod;
-using System.Text.Json;
 using System.Collections;
 
 namespace Celeste.Mod.Burger
